@@ -1,0 +1,7 @@
+public partial class RMScript : RandomMap
+{
+    public override void Generate()
+    {
+        PostInitSetup();
+    }
+}
